@@ -1,0 +1,67 @@
+using System.Collections;
+using Cydemex.TalroZa.Server.DbCore;
+using Cydemex.TalroZa.Server.DbShared;
+using Cydemex.TalroZa.Server;
+
+namespace Cydemex.TalroZa.Server.DbTables
+{
+public class RstTI_TIDTERMINALER : DbRecordset<RecTI_TIDTERMINALER>
+{
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, DbRecordset.CreateEmptyFlags emptyFlags) : base(RecordFactory, emptyFlags)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, CVal[] Conditions) : base(RecordFactory, Conditions)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, DbParam[] Params) : base(RecordFactory, Params)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, object[] Conditions) : base(RecordFactory, Conditions)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, CVal[] Conditions, OBVal[] OrderBy) : base(RecordFactory, Conditions, OrderBy)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, DbSqlStatement SqlStatement, DataConnection ExistingDataConnection) : base(RecordFactory, SqlStatement, ExistingDataConnection)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, object[] Conditions, object[] OrderBy) : base(RecordFactory, Conditions, OrderBy)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, string WhereSql, string OrderBy) : base(RecordFactory, WhereSql, OrderBy)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbCoreConnection DbCoreConnection, DbSqlStatement SqlStatement, DataConnection ExistingDataConnection) : base(DbCoreConnection, SqlStatement, ExistingDataConnection)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, string WhereSql, string OrderBy, DbParam[] Params) : base(RecordFactory, WhereSql, OrderBy, Params)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, int PageNumber, int PageSize, string WhereSql, string OrderBy, DbParam[] Params) : base(RecordFactory, PageNumber, PageSize, WhereSql, OrderBy, Params)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbCoreConnection DbCoreConnection, DbRecordFactory RecordFactory, DbColumns Columns, BitArray LoadedColumns, BitArray NotifiedColumns) : base(DbCoreConnection, RecordFactory, Columns, LoadedColumns, NotifiedColumns)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, int[] Columns, string FreeSQL, DbParam[] Params) : base(RecordFactory, Columns, FreeSQL, Params)
+{
+//NOP
+}
+public RstTI_TIDTERMINALER(DbRecordFactory RecordFactory, int PageNumber, int PageSize, int[] Columns, DbJoinTypeEnum joinType, string TableJoin, string FreeSQL, string OrderSQL, params DbParam[] Params) : base(RecordFactory, PageNumber, PageSize, Columns, joinType, TableJoin, FreeSQL, OrderSQL, Params)
+{
+//NOP
+}
+}
+} // namespace
