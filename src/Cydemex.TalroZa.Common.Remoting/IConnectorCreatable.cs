@@ -1,0 +1,9 @@
+namespace Cydemex.TalroZa.Common.Remoting
+{
+    /// <summary>
+    /// Markerar typer som en connector får skapa åt klienten.
+    /// </summary>
+    public interface IConnectorCreatable
+    {
+    }
+}
