@@ -19,7 +19,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
         {
             get
             {
-                yield return typeof(FoTidterminalKonfiguration);
+                yield return typeof(FoLoginServer);
             }
         }
         #endregion
