@@ -44,7 +44,8 @@ namespace Cydemex.TalroZa.Server.DbCore
             m_Factory = factory;
             m_LoadedColumns = statement.Columns;
 
-            DataConnection dataConnection = existingDataConnection ?? factory.DataConnection ?? new DataConnection(factory.DbCoreConnection);
+            DataConnection givenConnection = existingDataConnection ?? factory.DataConnection;
+            DataConnection dataConnection = givenConnection ?? new DataConnection(factory.DbCoreConnection);
             try
             {
                 using (NpgsqlCommand command = statement.CreateCommand(dataConnection))
@@ -57,7 +58,7 @@ namespace Cydemex.TalroZa.Server.DbCore
             }
             finally
             {
-                if (dataConnection != existingDataConnection && dataConnection != factory.DataConnection)
+                if (givenConnection == null)
                     dataConnection.Dispose();
             }
         }
