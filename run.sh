@@ -23,9 +23,12 @@ if [ ! -f "$PGDATA_DIR/PG_VERSION" ]; then
   mkdir -p "$PGDATA_DIR" && chown postgres "$PGDATA_DIR"
   as_postgres "$PGBIN/initdb" -D "$PGDATA_DIR" -U postgres --auth=trust >/dev/null
 fi
-as_postgres "$PGBIN/pg_ctl" -D "$PGDATA_DIR" status >/dev/null ||
+# Svarar ingen server på porten är låsfilerna kvar från en avbruten körning (PID:en kan vara återanvänd).
+if ! "$PGBIN/pg_isready" -q; then
+  rm -f "$PGDATA_DIR/postmaster.pid" "$PGDATA_DIR"/.s.PGSQL.*
   as_postgres "$PGBIN/pg_ctl" -D "$PGDATA_DIR" -l "$PGDATA_DIR/server.log" -w \
     -o "-h 127.0.0.1 -p $PGPORT -k $PGDATA_DIR" start >/dev/null
+fi
 
 # Skapar databasen $1 med schemat om den saknas.
 database() {
