@@ -26,6 +26,10 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Tests
             Assert.Throws<Exception>(() => login.SkapaFoTidterminalKonfiguration());
             Assert.True(login.Login(Databas.Alias, Databas.Lösenord, signatur, EnumAktivtSystem.BySD3n));
             Assert.NotNull(login.SkapaFoTidterminalKonfiguration());
+
+            // En misslyckad inloggning efter en lyckad släpper den förra.
+            Assert.False(login.Login(Databas.Alias, Databas.Lösenord, Databas.Unik("okand"), EnumAktivtSystem.BySD3n));
+            Assert.Throws<Exception>(() => login.SkapaFoTidterminalKonfiguration());
         }
 
         [Fact]

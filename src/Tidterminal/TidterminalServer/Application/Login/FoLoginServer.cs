@@ -53,6 +53,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
             var aktuellaInställningar = HämtaInställningarFrånDatabas(alias);
 
             aSystem = aktivtSystem;
+            aKundInformation = null; //En ny inloggning släpper den förra
 
             if (LoggaInAnvändare(SkapaDbCoreConnection(aktuellaInställningar), user, out loppGR_NR_ANV))
             {
