@@ -37,11 +37,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(0);
+				return GetAsLong(cLOP_NR_TIDTERMINALSKONFIGURATION);
 			}
 			set
 			{
-				SetAsLong(0, value);
+				SetAsLong(cLOP_NR_TIDTERMINALSKONFIGURATION, value);
 			}
 		}
 
@@ -49,11 +49,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(0);
+				return GetIsNull(cLOP_NR_TIDTERMINALSKONFIGURATION);
 			}
 			set
 			{
-				SetIsNull(0, value);
+				SetIsNull(cLOP_NR_TIDTERMINALSKONFIGURATION, value);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(0);
+				return GetIsFieldChanged(cLOP_NR_TIDTERMINALSKONFIGURATION);
 			}
 		}
 
@@ -69,11 +69,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(1);
+				return GetAsLong(cLOP_NR_TIDTERMINAL);
 			}
 			set
 			{
-				SetAsLong(1, value);
+				SetAsLong(cLOP_NR_TIDTERMINAL, value);
 			}
 		}
 
@@ -81,11 +81,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(1);
+				return GetIsNull(cLOP_NR_TIDTERMINAL);
 			}
 			set
 			{
-				SetIsNull(1, value);
+				SetIsNull(cLOP_NR_TIDTERMINAL, value);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(1);
+				return GetIsFieldChanged(cLOP_NR_TIDTERMINAL);
 			}
 		}
 
@@ -101,11 +101,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(2);
+				return GetAsLong(cLOP_NR_ANV);
 			}
 			set
 			{
-				SetAsLong(2, value);
+				SetAsLong(cLOP_NR_ANV, value);
 			}
 		}
 
@@ -113,11 +113,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(2);
+				return GetIsNull(cLOP_NR_ANV);
 			}
 			set
 			{
-				SetIsNull(2, value);
+				SetIsNull(cLOP_NR_ANV, value);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(2);
+				return GetIsFieldChanged(cLOP_NR_ANV);
 			}
 		}
 
@@ -133,11 +133,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(3);
+				return GetAsLong(cAKTIVERING);
 			}
 			set
 			{
-				SetAsLong(3, value);
+				SetAsLong(cAKTIVERING, value);
 			}
 		}
 
@@ -145,11 +145,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(3);
+				return GetIsNull(cAKTIVERING);
 			}
 			set
 			{
-				SetIsNull(3, value);
+				SetIsNull(cAKTIVERING, value);
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(3);
+				return GetIsFieldChanged(cAKTIVERING);
 			}
 		}
 
@@ -165,11 +165,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsString(4);
+				return GetAsString(cDATABASLOSENORD);
 			}
 			set
 			{
-				SetAsString(4, value);
+				SetAsString(cDATABASLOSENORD, value);
 			}
 		}
 
@@ -177,11 +177,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(4);
+				return GetIsNull(cDATABASLOSENORD);
 			}
 			set
 			{
-				SetIsNull(4, value);
+				SetIsNull(cDATABASLOSENORD, value);
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(4);
+				return GetIsFieldChanged(cDATABASLOSENORD);
 			}
 		}
 
@@ -197,11 +197,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(5);
+				return GetAsLong(cCACHE_TTL_SEC);
 			}
 			set
 			{
-				SetAsLong(5, value);
+				SetAsLong(cCACHE_TTL_SEC, value);
 			}
 		}
 
@@ -209,11 +209,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(5);
+				return GetIsNull(cCACHE_TTL_SEC);
 			}
 			set
 			{
-				SetIsNull(5, value);
+				SetIsNull(cCACHE_TTL_SEC, value);
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(5);
+				return GetIsFieldChanged(cCACHE_TTL_SEC);
 			}
 		}
 
@@ -229,11 +229,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(6);
+				return GetAsLong(cCACHE_STARTIME_SEC);
 			}
 			set
 			{
-				SetAsLong(6, value);
+				SetAsLong(cCACHE_STARTIME_SEC, value);
 			}
 		}
 
@@ -241,11 +241,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(6);
+				return GetIsNull(cCACHE_STARTIME_SEC);
 			}
 			set
 			{
-				SetIsNull(6, value);
+				SetIsNull(cCACHE_STARTIME_SEC, value);
 			}
 		}
 
@@ -253,7 +253,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(6);
+				return GetIsFieldChanged(cCACHE_STARTIME_SEC);
 			}
 		}
 
@@ -261,11 +261,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(7);
+				return GetAsLong(cTEMA);
 			}
 			set
 			{
-				SetAsLong(7, value);
+				SetAsLong(cTEMA, value);
 			}
 		}
 
@@ -273,11 +273,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(7);
+				return GetIsNull(cTEMA);
 			}
 			set
 			{
-				SetIsNull(7, value);
+				SetIsNull(cTEMA, value);
 			}
 		}
 
@@ -285,7 +285,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(7);
+				return GetIsFieldChanged(cTEMA);
 			}
 		}
 
@@ -293,11 +293,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsBoolean(8);
+				return GetAsBoolean(cVISA_VALKOMSTSIDA);
 			}
 			set
 			{
-				SetAsBoolean(8, value);
+				SetAsBoolean(cVISA_VALKOMSTSIDA, value);
 			}
 		}
 
@@ -305,11 +305,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(8);
+				return GetIsNull(cVISA_VALKOMSTSIDA);
 			}
 			set
 			{
-				SetIsNull(8, value);
+				SetIsNull(cVISA_VALKOMSTSIDA, value);
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(8);
+				return GetIsFieldChanged(cVISA_VALKOMSTSIDA);
 			}
 		}
 
@@ -325,11 +325,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(9);
+				return GetAsLong(cUPDATE_TIME_SEC);
 			}
 			set
 			{
-				SetAsLong(9, value);
+				SetAsLong(cUPDATE_TIME_SEC, value);
 			}
 		}
 
@@ -337,11 +337,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(9);
+				return GetIsNull(cUPDATE_TIME_SEC);
 			}
 			set
 			{
-				SetIsNull(9, value);
+				SetIsNull(cUPDATE_TIME_SEC, value);
 			}
 		}
 
@@ -349,7 +349,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(9);
+				return GetIsFieldChanged(cUPDATE_TIME_SEC);
 			}
 		}
 

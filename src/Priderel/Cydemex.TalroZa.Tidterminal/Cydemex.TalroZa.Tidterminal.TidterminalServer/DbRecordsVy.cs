@@ -33,12 +33,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(0);
+				return GetAsLong(cLOP_NR_TIDTERMINAL);
 			}
 
 			set
 			{
-				SetAsLong(0, value);
+				SetAsLong(cLOP_NR_TIDTERMINAL, value);
 			}
 		}
 
@@ -46,11 +46,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(0);
+				return GetIsNull(cLOP_NR_TIDTERMINAL);
 			}
 			set
 			{
-				SetIsNull(0, value);
+				SetIsNull(cLOP_NR_TIDTERMINAL, value);
 			}
 		}
 
@@ -58,7 +58,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(0);
+				return GetIsFieldChanged(cLOP_NR_TIDTERMINAL);
 			}
 		}
 
@@ -66,12 +66,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsString(1);
+				return GetAsString(cDATORNAMN);
 			}
 
 			set
 			{
-				SetAsString(1, value);
+				SetAsString(cDATORNAMN, value);
 			}
 		}
 
@@ -79,11 +79,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(1);
+				return GetIsNull(cDATORNAMN);
 			}
 			set
 			{
-				SetIsNull(1, value);
+				SetIsNull(cDATORNAMN, value);
 			}
 		}
 
@@ -91,7 +91,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(1);
+				return GetIsFieldChanged(cDATORNAMN);
 			}
 		}
 
@@ -99,12 +99,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsString(2);
+				return GetAsString(cDATORKOD);
 			}
 
 			set
 			{
-				SetAsString(2, value);
+				SetAsString(cDATORKOD, value);
 			}
 		}
 
@@ -112,11 +112,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(2);
+				return GetIsNull(cDATORKOD);
 			}
 			set
 			{
-				SetIsNull(2, value);
+				SetIsNull(cDATORKOD, value);
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(2);
+				return GetIsFieldChanged(cDATORKOD);
 			}
 		}
 
@@ -132,12 +132,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsLong(3);
+				return GetAsLong(cAKTIVERING);
 			}
 
 			set
 			{
-				SetAsLong(3, value);
+				SetAsLong(cAKTIVERING, value);
 			}
 		}
 
@@ -145,11 +145,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(3);
+				return GetIsNull(cAKTIVERING);
 			}
 			set
 			{
-				SetIsNull(3, value);
+				SetIsNull(cAKTIVERING, value);
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(3);
+				return GetIsFieldChanged(cAKTIVERING);
 			}
 		}
 
@@ -165,12 +165,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsDateTime(4);
+				return GetAsDateTime(cPINGTID);
 			}
 
 			set
 			{
-				SetAsDateTime(4, value);
+				SetAsDateTime(cPINGTID, value);
 			}
 		}
 
@@ -178,11 +178,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(4);
+				return GetIsNull(cPINGTID);
 			}
 			set
 			{
-				SetIsNull(4, value);
+				SetIsNull(cPINGTID, value);
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(4);
+				return GetIsFieldChanged(cPINGTID);
 			}
 		}
 
@@ -198,12 +198,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsDateTime(5);
+				return GetAsDateTime(cSENASTSYNCH);
 			}
 
 			set
 			{
-				SetAsDateTime(5, value);
+				SetAsDateTime(cSENASTSYNCH, value);
 			}
 		}
 
@@ -211,11 +211,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(5);
+				return GetIsNull(cSENASTSYNCH);
 			}
 			set
 			{
-				SetIsNull(5, value);
+				SetIsNull(cSENASTSYNCH, value);
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(5);
+				return GetIsFieldChanged(cSENASTSYNCH);
 			}
 		}
 
@@ -231,12 +231,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsDateTime(6);
+				return GetAsDateTime(cTID);
 			}
 
 			set
 			{
-				SetAsDateTime(6, value);
+				SetAsDateTime(cTID, value);
 			}
 		}
 
@@ -244,11 +244,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(6);
+				return GetIsNull(cTID);
 			}
 			set
 			{
-				SetIsNull(6, value);
+				SetIsNull(cTID, value);
 			}
 		}
 
@@ -256,7 +256,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(6);
+				return GetIsFieldChanged(cTID);
 			}
 		}
 
@@ -264,12 +264,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsDateTime(7);
+				return GetAsDateTime(cSENASTCACHE);
 			}
 
 			set
 			{
-				SetAsDateTime(7, value);
+				SetAsDateTime(cSENASTCACHE, value);
 			}
 		}
 
@@ -277,11 +277,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(7);
+				return GetIsNull(cSENASTCACHE);
 			}
 			set
 			{
-				SetIsNull(7, value);
+				SetIsNull(cSENASTCACHE, value);
 			}
 		}
 
@@ -289,7 +289,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(7);
+				return GetIsFieldChanged(cSENASTCACHE);
 			}
 		}
 
@@ -297,12 +297,12 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetAsDateTime(8);
+				return GetAsDateTime(cSENASTINSTALLATION);
 			}
 
 			set
 			{
-				SetAsDateTime(8, value);
+				SetAsDateTime(cSENASTINSTALLATION, value);
 			}
 		}
 
@@ -310,11 +310,11 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsNull(8);
+				return GetIsNull(cSENASTINSTALLATION);
 			}
 			set
 			{
-				SetIsNull(8, value);
+				SetIsNull(cSENASTINSTALLATION, value);
 			}
 		}
 
@@ -322,7 +322,7 @@ namespace Cydemex.TalroZa.Server.DbTables
         {
 			get
 			{
-				return GetIsFieldChanged(8);
+				return GetIsFieldChanged(cSENASTINSTALLATION);
 			}
 		}
 
@@ -330,12 +330,12 @@ namespace Cydemex.TalroZa.Server.DbTables
 		{
 			get
 			{
-				return GetAsDateTime(9);
+				return GetAsDateTime(cPINGTIDGRUPP);
 			}
 
 			set
 			{
-				SetAsDateTime(9, value);
+				SetAsDateTime(cPINGTIDGRUPP, value);
 			}
 		}
 
@@ -343,11 +343,11 @@ namespace Cydemex.TalroZa.Server.DbTables
 		{
 			get
 			{
-				return GetIsNull(9);
+				return GetIsNull(cPINGTIDGRUPP);
 			}
 			set
 			{
-				SetIsNull(9, value);
+				SetIsNull(cPINGTIDGRUPP, value);
 			}
 		}
 
@@ -355,7 +355,7 @@ namespace Cydemex.TalroZa.Server.DbTables
 		{
 			get
 			{
-				return GetIsFieldChanged(9);
+				return GetIsFieldChanged(cPINGTIDGRUPP);
 			}
 		}
 	}

@@ -46,7 +46,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
 
             RstVY_TIDTERMINALER_STATUS rstVyTidterminalerStatus = fctVyTidterminalerStatus.LoadConditional(
                 new CVal[] { },
-                new OBVal[] { new OBVal(0, OBEnum.ASC) });
+                new OBVal[] { new OBVal(RecVY_TIDTERMINALER_STATUS.cLOP_NR_TIDTERMINAL, OBEnum.ASC) });
 
             dt = rstVyTidterminalerStatus.ToDataTable();
             dsReturn.Tables.Add(dt);
@@ -176,7 +176,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
 
             #region Konfiguration
             int[] columns = new int[2];
-            columns[1] = 1;
+            columns[1] = RecTI_STAMPLINGSKODER.cSTAMPLINGSKOD_TXT;
             string fromSql = "SELECT DISTINCT {COLUMNS} from {TABLE} INNER JOIN KA_ARBREGLER_STAMPLINGSKODER ON {TABLE}.LOP_NR_STAMPKOD = KA_ARBREGLER_STAMPLINGSKODER.LOP_NR_STAMPKOD";
             string whereSql = "WHERE KA_ARBREGLER_STAMPLINGSKODER.VISNINGSGRAD = 0";
             string orderSql = "ORDER BY STAMPLINGSKOD_TXT";
@@ -322,7 +322,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
 
             #region Konfiguration
             int[] columns = new int[2];
-            columns[1] = 4;
+            columns[1] = RecTI_TIDTERMINALER.cDATORKOD;
 
             string fromSql = "SELECT {COLUMNS} from {TABLE} " +
                             "LEFT JOIN TI_TIDTERMINALSKONFIGURATION " +
