@@ -31,7 +31,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
         /// <summary>
         /// Ska bara gälla tidterminalen för inloggningen på servern.
         /// </summary>
-        private int loppGR_NR_ANV = -1;
+        private int lop_nr_anv = -1;
         #endregion
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
             aSystem = aktivtSystem;
             aKundInformation = null; //En ny inloggning släpper den förra
 
-            if (LoggaInAnvändare(SkapaDbCoreConnection(aktuellaInställningar), user, out loppGR_NR_ANV))
+            if (LoggaInAnvändare(SkapaDbCoreConnection(aktuellaInställningar), user, out lop_nr_anv))
             {
                 //Koppla den valda tidterminalen
                 aKundInformation = aktuellaInställningar; 
@@ -72,8 +72,8 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
             try
             {
                 //Hämtar alias information
-                var manhandler = CydemexServerSettings.ConfigurationManager.GetConfigurationManager();
-                return manhandler.CydemexServerConnectionManager.GetConnectionInfo(alias);
+                var konfigurationsHanterare = CydemexServerSettings.ConfigurationManager.GetConfigurationManager();
+                return konfigurationsHanterare.CydemexServerConnectionManager.GetConnectionInfo(alias);
             }
             catch
             {
@@ -85,9 +85,9 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
         /// </summary>
         /// <param name="connection">Databasanslutning</param>
         /// <param name="signatur">Signatur</param>
-        /// <param name="loppGR_NR_ANV">Ska bara gälla tidterminalen för inloggningen på servern.</param>
+        /// <param name="lop_nr_anv">Ska bara gälla tidterminalen för inloggningen på servern.</param>
         /// <returns>Om exakt en användare hittades</returns>
-        private bool LoggaInAnvändare(DbCoreConnection connection, string signatur, out int loppGR_NR_ANV)
+        private bool LoggaInAnvändare(DbCoreConnection connection, string signatur, out int lop_nr_anv)
         {
             var systemanvändareTable = new FctBA_ANV(connection);
             var systemanvändareRst = systemanvändareTable.LoadRecordset(
@@ -96,11 +96,11 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
 
             if (systemanvändareRst.Count == 1)
             {
-                loppGR_NR_ANV = systemanvändareRst[0].fLOP_NR_ANV;
+                lop_nr_anv = systemanvändareRst[0].fLOP_NR_ANV;
                 return true;
             }
 
-            loppGR_NR_ANV = -1;
+            lop_nr_anv = -1;
             return false;
         }
 
@@ -116,11 +116,11 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer.Application.Login
         #region FoTidterminalKonfiguration
         public FoTidterminalKonfiguration SkapaFoTidterminalKonfiguration()
         {
-            if (!Anslutnings())
+            if (!HarAnslutning())
                  throw new Exception("Kunde inte läsa tidterminalskonfigurationer. Ange korrekt information i tidterminalinställningarna på valt alias. Användaren måste vara en extern användare.");
-            return new FoTidterminalKonfiguration(aKundInformation, aSystem, loppGR_NR_ANV);
+            return new FoTidterminalKonfiguration(aKundInformation, aSystem, lop_nr_anv);
         }
-        private bool Anslutnings()
+        private bool HarAnslutning()
         {
             return aKundInformation != null;
         }

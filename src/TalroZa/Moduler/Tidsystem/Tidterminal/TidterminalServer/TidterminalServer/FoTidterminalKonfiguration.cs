@@ -316,7 +316,7 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
 
         public void TaBortEjGodkandaTidterminaler()
         {
-            List<string> lstMisslyckaBortttagningar = new List<string>();
+            List<string> lstMisslyckadeBorttagningar = new List<string>();
 
             DbCoreConnection dbCoreConnection = CreateDbCoreConnection();
 
@@ -365,14 +365,14 @@ namespace Cydemex.TalroZa.Tidterminal.TidterminalServer
                 }
                 catch
                 {
-                    lstMisslyckaBortttagningar.Add(recTITidterminaler.fDATORKOD);
+                    lstMisslyckadeBorttagningar.Add(recTITidterminaler.fDATORKOD);
                 }
             }
 
-            if (lstMisslyckaBortttagningar.Count > 0)
+            if (lstMisslyckadeBorttagningar.Count > 0)
             {
                 string exceptionString = string.Format("Följande ej godkända tidterminaler gick inte att ta bort:\n\n{0}\n\nBekräfta att deras databas är tillgänglig och att det inte finns offlineregistreringar som inte är synkroniserade.",
-                    String.Join("\n", lstMisslyckaBortttagningar.ToArray()));
+                    String.Join("\n", lstMisslyckadeBorttagningar.ToArray()));
 
                 throw new Exception(exceptionString);
             }
